@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+using MachineManager.Classes;
+
+namespace MachineManager.Components {
+    public class CustomButton : System.Windows.Forms.Button {
+        public CustomButton() {
+            this.Paint += new PaintEventHandler(OnPaint);
+        }
+
+        /// <summary>
+        /// Resetting Font on each paint keeps the standard font even if other code changes it.
+        /// </summary>
+        private void OnPaint(object sender, PaintEventArgs e) {
+            this.Font = MachineManager.Classes.Controller.StandardFont;
+        }
+    }
+}
