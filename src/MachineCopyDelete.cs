@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
-using sbg.common;
+using Sbg.Common;
 
 namespace MachineManager
 {

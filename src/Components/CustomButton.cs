@@ -12,7 +12,9 @@ namespace MachineManager.Components {
         /// Resetting Font on each paint keeps the standard font even if other code changes it.
         /// </summary>
         private void OnPaint(object sender, PaintEventArgs e) {
-            this.Font = MachineManager.Classes.Controller.StandardFont;
+            // Under Mono every Font assignment repaints, so an equal font is not set again.
+            if (!this.Font.Equals(MachineManager.Classes.Controller.StandardFont))
+                this.Font = MachineManager.Classes.Controller.StandardFont;
         }
     }
 }
