@@ -48,7 +48,6 @@ namespace MachineManager.Forms
             // 
             ucKeyboard1.Location = new System.Drawing.Point(8, 50);
             ucKeyboard1.Name = "ucKeyboard1";
-            ucKeyboard1.Size = new System.Drawing.Size(536, 229);
             ucKeyboard1.TabIndex = 2;
             // 
             // frmKeyboard

@@ -262,7 +262,6 @@ namespace MachineManager.Forms
             // 
             ucKeyboard1.Location = new System.Drawing.Point(6, 6);
             ucKeyboard1.Name = "ucKeyboard1";
-            ucKeyboard1.Size = new System.Drawing.Size(536, 229);
             ucKeyboard1.TabIndex = 0;
             // 
             // frmMain

@@ -268,7 +268,7 @@ namespace MachineManager.Forms
 
             Guid guid = controller.Machines[dgvMachines.CurrentRow.Index].Guid;
             var keyboard = new frmKeyboard(controller.UseSelvodexLayout);
-            if (keyboard.ShowDialog() != DialogResult.OK)
+            if (keyboard.ShowDialog(this) != DialogResult.OK)
                 return;
 
             try
@@ -283,7 +283,7 @@ namespace MachineManager.Forms
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            new frmHelp(controller.UseSelvodexLayout).ShowDialog();
+            new frmHelp(controller.UseSelvodexLayout).ShowDialog(this);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
