@@ -811,12 +811,12 @@ namespace MachineManager.Classes
                     {
                         //copy
                         showCopyMsgBox = true;
+                        // Set to OK before the copy so the success message is shown below unless
+                        // the user aborts in the overwrite dialog, which sets it again.
+                        copyDialogResult = DialogResult.OK;
                         int p = 0;
                         CopyFiles(sourceMachine, worker, machineInfo.Name, machineInfo.Label, ref p, 1);
                         showCopyMsgBox = false;
-                        // After a completed import this is forced to OK so the success message is
-                        // shown below, even when the user aborted in the overwrite dialog.
-                        copyDialogResult = DialogResult.OK;
                     }
                 }
                 else

@@ -122,7 +122,7 @@ namespace MachineManager.Tests
         }
 
         [Fact]
-        public void UnZipFile_SkipsEntriesOutsideTheFolder_AndRejectsAnArchiveWithoutSettings()
+        public void UnZipFile_SkipsEntriesOutsideTheFolder_RejectsAnArchiveWithoutSettings_AndReportsNoImportWhenCancelled()
         {
             using (var t = new TestMachines())
             {
@@ -133,15 +133,18 @@ namespace MachineManager.Tests
                 WriteZip(zip, "../mm-escaped.xml", "press9/settings.xml");
                 string notes = Path.Combine(t.Root, "notes.zip");
                 WriteZip(notes, "notes/readme.txt");
-                var messages = Answer(DialogResult.OK, DialogResult.OK);
+                // The last answer is only for an "imported" message after a cancelled overwrite.
+                var messages = Answer(DialogResult.OK, DialogResult.OK, DialogResult.Abort, DialogResult.OK);
 
                 t.Controller.UnZipFile(null, zip);
                 t.Controller.UnZipFile(null, notes);
+                t.Controller.UnZipFile(null, zip);
 
                 Assert.False(File.Exists(escaped));
                 Assert.True(File.Exists(Path.Combine(t.Usb, "press9", "settings.xml")));
-                Assert.Equal("The archive does not hold one machine folder with a settings.xml.", messages[1]);
                 Assert.False(Directory.Exists(Path.Combine(t.Usb, "notes")));
+                Assert.Equal(new[] { "The machine archive has been imported.", "The archive does not hold one machine folder with a settings.xml.",
+                    "Machine Zipped already exists on the target medium." }, messages);
             }
         }
     }

@@ -26,6 +26,7 @@ namespace MachineManager.Tests
         public string Configuration => Path.Combine(Root, "Configuration");
         public string Usb => Path.Combine(Root, "usb");
         public Controller Controller { get; private set; }
+        private static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
         public frmMain Form { get; private set; }
 
         public TestMachines(string language = "EN")
@@ -95,6 +96,7 @@ namespace MachineManager.Tests
             var queue = new Queue<Action<T>>(actions);
             var handled = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += delegate
             {
                 T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !handled.Contains(f));
@@ -136,6 +138,8 @@ namespace MachineManager.Tests
 
         public void Dispose()
         {
+            timers.ForEach(timer => timer.Dispose());
+            timers.Clear();
             if (Form != null)
                 Form.Dispose();
             Directory.Delete(Root, true);
