@@ -1060,9 +1060,7 @@ namespace MachineManager.Classes
 
             if (machine != null)
             {
-                // machine.Path is combined directly, so the owner is only changed where that path
-                // resolves to the machine folder.
-                string path = Path.Combine(machine.Path, "settings.xml");
+                string path = Path.Combine(SourceFolder, machine.FolderName, "settings.xml");
 
                 var doc = new XmlDocument { XmlResolver = null };
                 doc.Load(path);
@@ -1164,7 +1162,7 @@ namespace MachineManager.Classes
                 XmlNode loader = doc.SelectSingleNode("/loader");
                 XmlNode machinesElement = loader.SelectSingleNode("machines");
                 // The whole machines element is rebuilt from the in-memory list to store the new
-                // order; every entry is written with visible set to True.
+                // order.
                 loader.RemoveChild(machinesElement);
 
                 machinesElement = doc.CreateNode(XmlNodeType.Element, "machines", null);
@@ -1192,7 +1190,7 @@ namespace MachineManager.Classes
                     }
 
                     sub = doc.CreateElement("visible");
-                    sub.InnerText = "True";
+                    sub.InnerText = m.VisibleInLoader.ToString();
                     el.AppendChild(sub);
 
                     machinesElement.AppendChild(el);

@@ -84,13 +84,16 @@ namespace MachineManager.Tests
         {
             using (var t = new TestMachines())
             {
+                string loader = Path.Combine(t.Root, "Loader", "loader.xml");
+                File.WriteAllText(loader, t.LoaderXml.Replace("</label><visible>True", "</label><visible>False"));
                 t.Start();
 
                 t.Mouse("OnMouseDown", 0);
                 t.Mouse("OnMouseUp", 1);
 
                 Assert.Equal(new[] { "Press 2", "Press 1" }, t.GridNames);
-                Assert.True(t.LoaderXml.IndexOf("Press 2") < t.LoaderXml.IndexOf("Press 1"));
+                Assert.Equal(new[] { "Press 2:True", "Press 1:False" },
+                    XDocument.Load(loader).Descendants("machine").Select(m => m.Element("name").Value + ":" + m.Element("visible").Value));
                 Assert.DoesNotContain(t.Controller.Machines, m => m.Selected);
             }
         }
@@ -139,6 +142,17 @@ namespace MachineManager.Tests
 
                 Click(t.Form, "btnOwner");
                 Assert.Equal("A", XDocument.Load(settings).Root.Element("user").Element("name").Value);
+
+                // A stick machine's path in machines.xml is its folder name on the stick.
+                File.WriteAllText(Path.Combine(t.Usb, "machines.xml"),
+                    "<loader><machines><machine><name>Stick 1</name><path>s1</path><visible>True</visible></machine></machines></loader>");
+                WriteSettings(Path.Combine(t.Usb, "s1"), "Stick 1", "bob");
+                Click(t.Form, "btnUSB");
+                WhenOpen<frmKeyboard>(keyboard => { Click(keyboard, "btnKeyD"); Click(keyboard, "btnClose"); });
+                var messages = Answer(DialogResult.OK);
+                Click(t.Form, "btnOwner");
+                Assert.Empty(messages);
+                Assert.Equal("D", XDocument.Load(Path.Combine(t.Usb, "s1", "settings.xml")).Root.Element("user").Element("name").Value);
             }
         }
 
