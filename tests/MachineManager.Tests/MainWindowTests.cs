@@ -30,8 +30,7 @@ namespace MachineManager.Tests
         {
             using (var t = new TestMachines())
             {
-                File.WriteAllText(Path.Combine(t.Usb, "machines.xml"),
-                    "<loader><machines><machine><name>Stick 1</name><path>s1</path><visible>True</visible></machine></machines></loader>");
+                t.WriteStickMachine();
                 t.Start();
 
                 Click(t.Form, "btnUSB");
@@ -143,10 +142,7 @@ namespace MachineManager.Tests
                 Click(t.Form, "btnOwner");
                 Assert.Equal("A", XDocument.Load(settings).Root.Element("user").Element("name").Value);
 
-                // A stick machine's path in machines.xml is its folder name on the stick.
-                File.WriteAllText(Path.Combine(t.Usb, "machines.xml"),
-                    "<loader><machines><machine><name>Stick 1</name><path>s1</path><visible>True</visible></machine></machines></loader>");
-                WriteSettings(Path.Combine(t.Usb, "s1"), "Stick 1", "bob");
+                t.WriteStickMachine();
                 Click(t.Form, "btnUSB");
                 WhenOpen<frmKeyboard>(keyboard => { Click(keyboard, "btnKeyD"); Click(keyboard, "btnClose"); });
                 var messages = Answer(DialogResult.OK);

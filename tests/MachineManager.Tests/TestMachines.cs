@@ -53,6 +53,17 @@ namespace MachineManager.Tests
                 $"<settings><machine><name>{name}</name><path>{folder}</path><visible>True</visible><label /></machine><user><name>{owner}</name></user></settings>");
         }
 
+        /// <summary>
+        /// Puts Stick 1 on the stick: machines.xml lists it by its folder name, s1, as CopyFiles
+        /// writes it.
+        /// </summary>
+        public void WriteStickMachine()
+        {
+            File.WriteAllText(Path.Combine(Usb, "machines.xml"),
+                "<loader><machines><machine><name>Stick 1</name><path>s1</path><visible>True</visible></machine></machines></loader>");
+            WriteSettings(Path.Combine(Usb, "s1"), "Stick 1", "bob");
+        }
+
         /// <summary>Starts the program as Program.Main does and shows the main window.</summary>
         public frmMain Start(bool isSelvodex = false)
         {
