@@ -68,8 +68,8 @@ namespace MachineManager.Forms
 			}
 			// Vertical mode puts the first colour at the top, so the lighter tone fades down to
 			// the darker one.
-			LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, panel1.Width, panel1.Height), dodgerBlue, midnightBlue, LinearGradientMode.Vertical);
-			e.Graphics.FillRectangle(brush, new RectangleF(0f, 0f, panel1.Width, panel1.Height));
+			using (LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, panel1.Width, panel1.Height), dodgerBlue, midnightBlue, LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(brush, new RectangleF(0f, 0f, panel1.Width, panel1.Height));
 		}
 
 		/// <summary>

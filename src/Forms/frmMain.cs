@@ -303,10 +303,9 @@ namespace MachineManager.Forms
             }
 
             Control panel = (Control)sender;
-            LinearGradientBrush brush =
-                new LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height), pnl1, pnl2, LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel.Width, panel.Height));
+            using (LinearGradientBrush brush =
+                new LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height), pnl1, pnl2, LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel.Width, panel.Height));
         }
     }
 }

@@ -132,10 +132,9 @@ namespace MachineManager.Forms
                 pnl1 = Color.Red;
             }
 
-            LinearGradientBrush brush =
-                new LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height), pnl1, pnl2, LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel1.Width, panel1.Height));
+            using (LinearGradientBrush brush =
+                new LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height), pnl1, pnl2, LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel1.Width, panel1.Height));
         }
 
         private void pctApplyAll_Click(object sender, EventArgs e)

@@ -49,13 +49,15 @@ namespace MachineManager.Forms
         /// </summary>
         private void sync_DoWork(object sender, DoWorkEventArgs e)
         {
-            var p = new System.Diagnostics.Process()
+            using (var p = new System.Diagnostics.Process()
             {
                 StartInfo = { FileName = "sync" }
-            };
-            p.Start();
-            // There is no timeout, so the dialog stays open until the process exits.
-            p.WaitForExit();
+            })
+            {
+                p.Start();
+                // There is no timeout, so the dialog stays open until the process exits.
+                p.WaitForExit();
+            }
         }
 
         private void sync_RunWorkerCompleted(
@@ -75,10 +77,9 @@ namespace MachineManager.Forms
                 pnl1 = Color.Red;
             }
 
-            LinearGradientBrush brush =
-                new LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height), pnl1, pnl2, LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel1.Width, panel1.Height));
+            using (LinearGradientBrush brush =
+                new LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height), pnl1, pnl2, LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(brush, new RectangleF(0, 0, panel1.Width, panel1.Height));
         }
     }
 }
