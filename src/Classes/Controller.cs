@@ -118,11 +118,11 @@ namespace MachineManager.Classes
             UseSelvodexLayout = isSelvodex;
 
             //setup message log
-            string logfile = Path.Combine(SbgEnvironment.GetFolderPath(SbgEnvironment.SettingsFolder.Logging), "diagnostic.log");
+            string logfile = Path.Combine(SbgEnvironment.GetFolderPath(SbgEnvironment.SettingsFolder.Logging), Constants.LOG_FILE);
             FileInfo logFileInfo = new FileInfo(logfile);
             // The log is rotated simply by deleting it once it exceeds about 100 KB; later runs
             // append to a fresh file.
-            if (logFileInfo.Exists && logFileInfo.Length > 100000) 
+            if (logFileInfo.Exists && logFileInfo.Length > Constants.MAX_LOG_SIZE) 
                 logFileInfo.Delete();
 
             // AutoFlush writes each message at once, so the log stays complete even if the
@@ -212,10 +212,10 @@ namespace MachineManager.Classes
                 {
                     case Source.PC: // get folder
                         settingsPath = SbgEnvironment.GetFolderPath(SbgEnvironment.SettingsFolder.Loader);
-                        settingsPath = Path.Combine(settingsPath, "loader.xml");
+                        settingsPath = Path.Combine(settingsPath, Constants.XML_LOCAL);
                         break;
                     case Source.USB:
-                        settingsPath = Path.Combine(UsbFolder, "machines.xml");
+                        settingsPath = Path.Combine(UsbFolder, Constants.XML_REMOVABLE);
                         break;
                 }
                 return settingsPath;
@@ -616,7 +616,7 @@ namespace MachineManager.Classes
                 // The index written is the one on the opposite side of the current source: copying
                 // from the PC writes the USB machines.xml, copying from USB writes the PC
                 // loader.xml.
-                string settingsPath = CurrentSource == Source.PC ? Path.Combine(UsbFolder, "machines.xml") : Path.Combine(PcFolder, "loader.xml");
+                string settingsPath = CurrentSource == Source.PC ? Path.Combine(UsbFolder, Constants.XML_REMOVABLE) : Path.Combine(PcFolder, Constants.XML_LOCAL);
 
                 //create usb/xml file if does not exists
                 if (!File.Exists(settingsPath))
@@ -682,7 +682,7 @@ namespace MachineManager.Classes
         /// <returns></returns>
         private static bool HasSufficientDiskSpace(string source, string target)
         {
-            const float oneMegabyte = 1048576.0F;
+            const float oneMegabyte = Constants.MEGABYTE;
             const float marginMB = 2.0F; // allow for some margin error in this estimate calculation
 
             var sourceDir = new DirectoryInfo(source);
@@ -1004,7 +1004,7 @@ namespace MachineManager.Classes
         public void UpdateTargetMachineName(MachineInfo sourceMachine)
         {
             //path to target xml file
-            string xmlFilePath = CurrentSource == Source.PC ? Path.Combine(UsbFolder, "machines.xml") : Path.Combine(PcFolder, "loader.xml");
+            string xmlFilePath = CurrentSource == Source.PC ? Path.Combine(UsbFolder, Constants.XML_REMOVABLE) : Path.Combine(PcFolder, Constants.XML_LOCAL);
             UpdateMachineName(sourceMachine, xmlFilePath);
         }
 
@@ -1088,7 +1088,7 @@ namespace MachineManager.Classes
         private string GetSystemLanguage()
         {
             string lan = "EN";
-            string path = Path.Combine(PcFolder, "loader.xml");
+            string path = Path.Combine(PcFolder, Constants.XML_LOCAL);
             if (File.Exists(path))
             {
                 var doc = new XmlDocument { XmlResolver = null };
