@@ -59,16 +59,16 @@ namespace MachineManager.Forms
 
 		private void panel1_Paint(object sender, PaintEventArgs e)
 		{
-			Color midnightBlue = Color.MidnightBlue;
-			Color dodgerBlue = Color.DodgerBlue;
+			Color pnl2 = Color.MidnightBlue;
+			Color pnl1 = Color.DodgerBlue;
 			if (useSelvodexLayout)
 			{
-				midnightBlue = Color.Maroon;
-				dodgerBlue = Color.Red;
+				pnl2 = Color.Maroon;
+				pnl1 = Color.Red;
 			}
 			// Vertical mode puts the first colour at the top, so the lighter tone fades down to
 			// the darker one.
-			using (LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, panel1.Width, panel1.Height), dodgerBlue, midnightBlue, LinearGradientMode.Vertical))
+			using (LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, panel1.Width, panel1.Height), pnl1, pnl2, LinearGradientMode.Vertical))
 				e.Graphics.FillRectangle(brush, new RectangleF(0f, 0f, panel1.Width, panel1.Height));
 		}
 
