@@ -324,8 +324,7 @@ namespace MachineManager.Classes
         /// <param name="message">Message to log</param>
         public void WriteLogMessage(string message)
         {
-            string log_message = string.Format("{0}  {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), message);
-            log.WriteLine(log_message);
+            log.WriteLine(string.Format("{0}  {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), message));
         }
 
         /// <summary>
@@ -425,7 +424,7 @@ namespace MachineManager.Classes
 
                                     //update progress
                                     processed++;
-                                    float percentage = (float)processed / (float)fileCount;
+                                    float percentage = processed / (float)fileCount;
                                     worker.ReportProgress((int)(percentage * 100));
                                 }
                                 // Deletes what is left recursively, including subfolders the
@@ -1016,10 +1015,10 @@ namespace MachineManager.Classes
         private static void UpdateMachineName(MachineInfo machine, string xmlFilePath)
         {
             // update target
-            var doc2 = new XmlDocument { XmlResolver = null };
-            doc2.Load(xmlFilePath);
+            var doc = new XmlDocument { XmlResolver = null };
+            doc.Load(xmlFilePath);
 
-            var nodes = doc2.SelectNodes("/loader/machines/machine");
+            var nodes = doc.SelectNodes("/loader/machines/machine");
 
             if (nodes != null)
             {
@@ -1037,7 +1036,7 @@ namespace MachineManager.Classes
                     }
                 }
             }
-            doc2.Save(xmlFilePath);
+            doc.Save(xmlFilePath);
         }
 
         /// <summary>
