@@ -83,8 +83,7 @@ namespace MachineManager.Tests
         {
             using (var t = new TestMachines())
             {
-                string loader = Path.Combine(t.Root, "Loader", "loader.xml");
-                File.WriteAllText(loader, t.LoaderXml.Replace("</label><visible>True", "</label><visible>False"));
+                File.WriteAllText(t.LoaderPath, t.LoaderXml.Replace("</label><visible>True", "</label><visible>False"));
                 t.Start();
 
                 t.Mouse("OnMouseDown", 0);
@@ -92,7 +91,7 @@ namespace MachineManager.Tests
 
                 Assert.Equal(new[] { "Press 2", "Press 1" }, t.GridNames);
                 Assert.Equal(new[] { "Press 2:True", "Press 1:False" },
-                    XDocument.Load(loader).Descendants("machine").Select(m => m.Element("name").Value + ":" + m.Element("visible").Value));
+                    XDocument.Load(t.LoaderPath).Descendants("machine").Select(m => m.Element("name").Value + ":" + m.Element("visible").Value));
                 Assert.DoesNotContain(t.Controller.Machines, m => m.Selected);
             }
         }

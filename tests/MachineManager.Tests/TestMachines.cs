@@ -42,7 +42,7 @@ namespace MachineManager.Tests
                 WriteSettings(folder, m[1], "bob");
                 machines += $"<machine><name>{m[1]}</name><path>{folder}</path>{m[2]}<visible>True</visible></machine>";
             }
-            File.WriteAllText(Path.Combine(Root, "Loader", "loader.xml"), $"<loader><language>{language}</language><machines>{machines}</machines></loader>");
+            File.WriteAllText(LoaderPath, $"<loader><language>{language}</language><machines>{machines}</machines></loader>");
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
@@ -74,7 +74,9 @@ namespace MachineManager.Tests
             return Form;
         }
 
-        public string LoaderXml => File.ReadAllText(Path.Combine(Root, "Loader", "loader.xml"));
+        public string LoaderPath => Path.Combine(Root, "Loader", "loader.xml");
+
+        public string LoaderXml => File.ReadAllText(LoaderPath);
 
         public DataGridView Grid => (DataGridView)Form.Controls.Find("dgvMachines", true)[0];
 
